@@ -31,9 +31,7 @@ public class VolumeMeter : MonoBehaviour {
             if (Camera.main.GetComponent<AudioSource>().volume <= 0 ) {
                 Camera.main.GetComponent<AudioSource>().volume = 0;
             }
-            // This only lifts the light to 2 and never dims it, so a brighter light stays bright
-            // near the ghost.
-            if (theLight.transform.GetComponent<Light>().intensity <= 2) {
+            if (theLight.transform.GetComponent<Light>().intensity >= 2) {
                 theLight.transform.GetComponent<Light>().intensity = 2;
             }
         }
