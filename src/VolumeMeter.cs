@@ -16,7 +16,6 @@ public class VolumeMeter : MonoBehaviour {
     // Update is called once per frame
     public void Update (){
 
-        bool thing1 = true;
         if ((GameObject.Find("Ghost Capsule") != null)) {
             // dist is refreshed only while the ghost exists; the test below checks existence
             // again, so a stale distance is never acted on.
@@ -24,7 +23,7 @@ public class VolumeMeter : MonoBehaviour {
         }
 
         // if ghost is close and he's visible, make player freak out
-        if ((GameObject.Find("Ghost Capsule") != null)  &&  (dist <= 40)  &&  (GameObject.Find("Ghost Capsule").transform.gameObject.activeSelf  ==  thing1)) {
+        if ((GameObject.Find("Ghost Capsule") != null)  &&  (dist <= 40)  &&  (GameObject.Find("Ghost Capsule").activeSelf)) {
             // Drops 0.005 per frame, so full volume reaches silence after 200 frames and the fade
             // speed depends on frame rate.
             Camera.main.GetComponent<AudioSource>().volume  =  Camera.main.GetComponent<AudioSource>().volume - 0.005f;
